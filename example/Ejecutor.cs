@@ -184,17 +184,17 @@ public class Ejecutor {
 		s.Append("scene=" + SceneManager.escenaCargada + " cursor=" + (Cursor.actual != null ? "hand" : "default") + "\n");
 		foreach (GameObject o in GameObject.objetosEscena) {
 			s.Append(o.name + (o.activeSelf ? " active" : " inactive") + " x=" + Numero(o.transform.position.x, "F2"));
-			if (o.GetComponent<Text>() != null) {
-				s.Append(" text=\"" + (o.GetComponent<Text>().text ?? "").Replace("\n", "\\n") + "\"");
+			if (o.GetComponent<Text>() is Text texto) {
+				s.Append(" text=\"" + (texto.text ?? "").Replace("\n", "\\n") + "\"");
 			}
-			if (o.GetComponent<Toggle>() != null) {
-				s.Append(" isOn=" + o.GetComponent<Toggle>().isOn);
+			if (o.GetComponent<Toggle>() is Toggle interruptor) {
+				s.Append(" isOn=" + interruptor.isOn);
 			}
-			if (o.GetComponent<Image>() != null) {
-				s.Append(" alpha=" + Numero(o.GetComponent<Image>().color.a, "F2"));
+			if (o.GetComponent<Image>() is Image imagen) {
+				s.Append(" alpha=" + Numero(imagen.color.a, "F2"));
 			}
-			if (o.GetComponent<Animator>() != null) {
-				s.Append(" anim=" + o.GetComponent<Animator>().estado + "@" + Numero(o.GetComponent<Animator>().tiempoNormalizado, "F3"));
+			if (o.GetComponent<Animator>() is Animator animacion) {
+				s.Append(" anim=" + animacion.estado + "@" + Numero(animacion.tiempoNormalizado, "F3"));
 			}
 			s.Append("\n");
 		}//fin de foreach
