@@ -123,17 +123,8 @@ public class Ejecutor {
 				objetos.AddRange(new[] {"mainCamera", "fondoTactil", "BocadilloAyuda", "Bocadillo", "textoMasInfo", "tano", "tepocas1", "tepocas2", "puntero1", "puntero2", "puntero3", "cieloEstrellado"});
 				break;
 		}//fin de switch
-		// The pointer presses fondoTactil; a scene without one holds its script in an object of
-		// its own.
-		if (!objetos.Contains("fondoTactil")) {
-			objetos.Add(nombre);
-		}
-		GameObject anfitrion = null;
 		foreach (string n in objetos) {
 			GameObject o = new GameObject(n);
-			if (n == "fondoTactil" || n == nombre) {
-				anfitrion = o;
-			}
 			switch (n) {
 				case "mainCamera":
 					o.AddComponent<Camera>();
@@ -153,6 +144,9 @@ public class Ejecutor {
 					break;
 			}//fin de switch
 		}//fin de foreach
+		// The pointer presses fondoTactil; a scene without one holds its script in an object of
+		// its own.
+		GameObject anfitrion = GameObject.Find("fondoTactil") ?? new GameObject(nombre);
 		guion = guiones[nombre](anfitrion);
 		// The public fields that the scene would fill: the hand cursor and the objects of that
 		// name (panelmapa is PanelMapa).
