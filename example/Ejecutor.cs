@@ -161,8 +161,6 @@ public class Ejecutor {
 	}//fin de Construir
 
 	private void Fotograma(){
-		// 1/30 s, the rate that g caps to.
-		Time.deltaTime = 1f / 30f;
 		Enviar("Update");
 	}//fin de Fotograma
 

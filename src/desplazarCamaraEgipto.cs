@@ -61,6 +61,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
         // units per world unit.
         incCivilizacion = 600f / civilizacionDuracion;
         actualizaNombresEpocas();
+        actualizaPunteroCivilizaciones();
         actualizaPunteroEpocas();
         // Start never assigns auxV3 after copying the camera position, so the year and the sky
         // here come from the restored camera x.
@@ -95,7 +96,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
             // Substring(0, 2) throws if a hit collider's name is shorter than two characters.
             nombreDevuelto = g.nombre.Substring(0, 2);
         }
-        if (nombreDevuelto != "")
+        if (nombreDevuelto == "mi")
         {
             // Marked objects are named "mi" followed by two digits, e.g. "mi05" gives dispara 5.
             // The digits must parse as an int, or int.Parse throws.
@@ -109,8 +110,8 @@ public class desplazarCamaraEgipto : MonoBehaviour
         }
         else
         {
-            // The cursor is only restored when nothing is hit. Hovering a collider whose name does
-            // not start with "mi" keeps the hand cursor.
+            // The cursor is restored when the pointer leaves the marked objects, whether it is over
+            // another collider, such as the touch background, or over nothing.
             if (cursorActivo)
             {
                 Cursor.SetCursor(null, Vector2.zero, cursorMode);
@@ -142,10 +143,10 @@ public class desplazarCamaraEgipto : MonoBehaviour
         // pulsaHInicio is advanced at the end of each call.
         float tamañoMovimiento = pulsaHDrag - pulsaHInicio;
         tamañoMovimiento *= desplazamiento;
-        // Scaling by the frame time makes the same finger movement move the camera differently at
-        // different frame rates. For example, a 50 px move at ×10 and 0.02 s moves the camera 10
-        // units.
-        tamañoMovimiento *= Time.deltaTime;
+        // Scaled by the frame time of the 30 fps that g sets, not the measured one, so the same
+        // finger movement moves the camera as far at any frame rate. For example, a 30 px move at
+        // ×10 moves the camera 10 units.
+        tamañoMovimiento /= 30f;
         // Negative, so the view follows the finger: dragging right moves the camera left and goes
         // back in time.
         camara.Translate(Vector3.right * -tamañoMovimiento, Space.Self);
@@ -171,8 +172,8 @@ public class desplazarCamaraEgipto : MonoBehaviour
     }
 
     /// <summary>
-    /// The ranges are half-open and contiguous from 100 to 597, so at most one block applies. At x
-    /// == 597, the clamp maximum, no block matches and the previous era stays.
+    /// The ranges are half-open and contiguous from 100 to 597, and the last one also holds x ==
+    /// 597, the clamp maximum, so at most one block applies.
     /// </summary>
     public void actualizaNombresEpocas()
     {
@@ -272,7 +273,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Egiptoko Zibilizazioa, K.a. 4000-30";
             GameObject.Find("tepocas2").GetComponent<Text>().text = "Aro Berantiarra, K.a. 650-332";
         }
-        if (camara.position.x >= 566.8f && camara.position.x < 597f)
+        if (camara.position.x >= 566.8f && camara.position.x <= 597f)
         {
             epocaInicio = 566.8f;
             epocaFinal = 597f;

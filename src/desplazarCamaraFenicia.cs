@@ -55,6 +55,7 @@ public class desplazarCamaraFenicia : MonoBehaviour
         // 600 / (585.4 − 480.1) ≈ 5.70 pointer units per world unit.
         incCivilizacion = 600f / civilizacionDuracion;
         actualizaNombresEpocas();
+        actualizaPunteroCivilizaciones();
         actualizaPunteroEpocas();
         actualizaAño();
         actualizaPunteroMetales();
@@ -82,7 +83,7 @@ public class desplazarCamaraFenicia : MonoBehaviour
             g.nombre = hit.collider.name;
             nombreDevuelto = g.nombre.Substring(0, 2);
         }
-        if (nombreDevuelto != "")
+        if (nombreDevuelto == "mi")
         {
             if (nombreDevuelto == "mi")
             {
@@ -120,7 +121,9 @@ public class desplazarCamaraFenicia : MonoBehaviour
         pulsaHDrag = Input.mousePosition.x;
         float tamañoMovimiento = pulsaHDrag - pulsaHInicio;
         tamañoMovimiento *= desplazamiento;      //si se toca con dos dedos 
-        tamañoMovimiento *= Time.deltaTime;
+        // Scaled by the frame time of the 30 fps that g sets, not the measured one, so the same
+        // finger movement moves the camera as far at any frame rate.
+        tamañoMovimiento /= 30f;
         camara.Translate(Vector3.right * -tamañoMovimiento, Space.Self);
         auxV3 = camara.position;
         // The lower bound 450.1 keeps the settlements range reachable before the civilisation
@@ -160,9 +163,8 @@ public class desplazarCamaraFenicia : MonoBehaviour
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Feniziarrak, K.a. 1200-146";
             GameObject.Find("tepocas2").GetComponent<Text>().text = "Tiroko Garaia, K.a. 1200-700";
         }
-        // The range is open at civilizacionFinal, so at the clamp maximum no block matches and the
-        // previous era stays.
-        if (camara.position.x >= 518.6f && camara.position.x < civilizacionFinal)
+        // The range is closed at civilizacionFinal, so the clamp maximum still falls in this era.
+        if (camara.position.x >= 518.6f && camara.position.x <= civilizacionFinal)
         {
             epocaInicio = 518.6f;
             epocaFinal = civilizacionFinal;

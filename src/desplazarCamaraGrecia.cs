@@ -54,6 +54,7 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		incCivilizacion = 600.0f / civilizacionDuracion;
 
 		actualizaNombresEpocas();
+		actualizaPunteroCivilizaciones ();
 		actualizaPunteroEpocas ();
 		actualizaAño ();
 		actualizaPunteroMetales ();
@@ -89,7 +90,7 @@ public class desplazarCamaraGrecia : MonoBehaviour
 			// Collider names of fewer than 2 characters throw here.
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
-		if (quehojitaEs != "") 
+		if (quehojitaEs == "mi") 
 		{ if (quehojitaEs == "mi") 
 			{ quehojitaEs=g. nombre.Substring (2, 2);
 		      dispara = int.Parse (quehojitaEs);
@@ -125,9 +126,10 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		pulsaHDrag = Input.mousePosition.x;
 
 		// Speed is the horizontal mouse delta since the last drag frame, times the multiplier from
-		// Update (1, or 10 with Shift or two or more touches), scaled by frame time.
+		// Update (1, or 10 with Shift or two or more touches), scaled by the frame time of the 30 fps
+		// that g sets, not the measured one, so it moves as far at any frame rate.
 		float desplaza = (pulsaHDrag - pulsaHInicio)*desplazamiento;
-		desplaza *= Time.deltaTime;
+		desplaza /= 30.0f;
 
 		// The camera moves opposite to the drag, so dragging right goes back toward lower X.
 		camara.Translate (Vector3.right * -desplaza, Space.World);
@@ -156,8 +158,8 @@ public class desplazarCamaraGrecia : MonoBehaviour
 	//---------------------------------------------
 	public void actualizaNombresEpocas()
 	{
-		// The ranges are half-open and touch end to end. X equal to 585.4, the clamp maximum,
-		// matches none of them and the last era's values stay as they were.
+		// The ranges are half-open and touch end to end; the last one also holds X equal to 585.4,
+		// the clamp maximum.
 		if (camara.position.x >= 440.1f && camara.position.x < 485.0f)
 		{	epocaInicio = 440.1f;	epocaFinal = 485.0f;
 			epocaDuracion = epocaFinal - epocaInicio;
@@ -196,7 +198,7 @@ public class desplazarCamaraGrecia : MonoBehaviour
 			GameObject.Find ("tepocas2").GetComponent<Text> ().text = "Aro Klasikoa, K.a. 500-323";
 		}
 
-		if (camara.position.x >= 567.7f && camara.position.x < 585.4f)
+		if (camara.position.x >= 567.7f && camara.position.x <= 585.4f)
 		{	epocaInicio = 567.7f;	epocaFinal = 585.4f;
 			epocaDuracion = epocaFinal - epocaInicio;
 			incEpoca = 600.0f / epocaDuracion;

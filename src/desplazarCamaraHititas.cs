@@ -54,6 +54,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 		incCivilizacion = 600.0f / civilizacionDuracion;
 		
 		actualizaNombresEpocas();
+		actualizaPunteroCivilizaciones ();
 		actualizaPunteroEpocas ();
 		// The year and sky read auxV3, which holds the restored camera position at this point.
 		actualizaAño ();
@@ -87,7 +88,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 		{	g. nombre = hit.collider.name;
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
-		if (quehojitaEs != "") 
+		if (quehojitaEs == "mi") 
 		{ if (quehojitaEs == "mi") 
 			{ quehojitaEs=g. nombre.Substring (2, 2);
 				dispara = int.Parse (quehojitaEs);
@@ -121,15 +122,15 @@ public class desplazarCamaraHititas : MonoBehaviour
 		pulsaHDrag = Input.mousePosition.x;
 		
 		// The multiplier is 10 with Shift or multi-touch. The delta is taken since the previous
-		// drag frame.
+		// drag frame, and scaled by the frame time of the 30 fps that g sets, not the measured one,
+		// so it moves as far at any frame rate.
 		float desplaza = (pulsaHDrag - pulsaHInicio)*desplazamiento;
-		desplaza *= Time.deltaTime;
+		desplaza /= 30.0f;
 		
 		camara.Translate (Vector3.right * -desplaza, Space.World);
 		
 		auxV3 = camara.position;
-		// Keeps X in 435.1..480.1, so one of the two era branches always applies except at exactly
-		// 480.1.
+		// Keeps X in 435.1..480.1, so one of the two era branches always applies.
 		auxV3.x = Mathf.Clamp(auxV3.x, civilizacionInicio, civilizacionFinal);
 		camara.position= auxV3;
 		
@@ -148,8 +149,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 	//---------------------------------------------
 	public void actualizaNombresEpocas()
 	{
-		// Half-open ranges. At X = 480.1 no branch matches and the previous era values stay in
-		// place.
+		// Half-open ranges, the last one closed at X = 480.1, the clamp maximum.
 		if (camara.position.x >= 435.1f && camara.position.x < 457.1f)
 		{	epocaInicio = 435.1f;	epocaFinal = 457.1f;
 			epocaDuracion = epocaFinal - epocaInicio;
@@ -159,7 +159,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 			GameObject.Find ("tepocas2").GetComponent<Text> ().text = "Erresuma Zaharra, K.a. 1650-1430";
 		}
 		
-		if (camara.position.x >= 457.1f && camara.position.x < 480.1f)
+		if (camara.position.x >= 457.1f && camara.position.x <= 480.1f)
 		{	epocaInicio = 457.1f;	epocaFinal = 480.1f;
 			epocaDuracion = epocaFinal - epocaInicio;
 			incEpoca = 600.0f / epocaDuracion;

@@ -62,6 +62,7 @@ public class desplazarCamaraMinoico : MonoBehaviour {
       // 600 is the marker track length: a 150-unit span gives 4 marker units per camera unit.
       incCivilizacion = 600.0f / civilizacionDuracion;
       actualizaNombresEpocas ();
+      actualizaPunteroCivilizaciones ();
       actualizaPunteroEpocas ();
       actualizaAño ();
       actualizaPunteroMetales ();
@@ -90,7 +91,7 @@ public class desplazarCamaraMinoico : MonoBehaviour {
           // Substring(0, 2) throws if a hit collider's name is shorter than two characters.
           texto = g.nombre.Substring (0, 2);
         }
-        if (texto != "") {
+        if (texto == "mi") {
           if (texto == "mi") {
             // Colliders named "mi" plus two digits carry the message number, e.g. "mi03" gives
             // dispara 3; int.Parse throws if those two characters are not digits.
@@ -121,10 +122,11 @@ public class desplazarCamaraMinoico : MonoBehaviour {
       bocadillo.SetActive (false);
       bocadilloayuda.SetActive (false);
 			pulsaHDrag = Input.mousePosition.x;
-			// Speed follows the pointer delta since the last drag frame times the frame time;
+			// Speed follows the pointer delta since the last drag frame times the frame time of the
+			// 30 fps that g sets, not the measured one, so it moves as far at any frame rate;
 			// pulsaHInicio is advanced at the end so deltas do not pile up.
 			float mov = (pulsaHDrag - pulsaHInicio) * desplazamiento;
-			mov *= Time.deltaTime;
+			mov /= 30.0f;
 			camara.Translate (Vector3.right * -mov, Space.World);
 			auxV3 = camara.position;
       // Camera x stays in 320..490; below 340 the first caption branch applies.
@@ -171,7 +173,7 @@ public class desplazarCamaraMinoico : MonoBehaviour {
         incEpoca = 600.0f/epocaDuracion;
         GameObject.Find ("tepocas1").GetComponent<Text> ().text = "Zibilizazioa Minoikoa, K.a. 2600-1100" ;
         GameObject.Find ("tepocas2").GetComponent<Text> ().text = "Minoiko Erdikoa - Jauregiberrikoa, K.a. 1700-1350";
-      } else if (camara.position.x >= 462.1f && camara.position.x < 490f) {
+      } else if (camara.position.x >= 462.1f && camara.position.x <= 490f) {
         epocaInicio = 462.1f;
         epocaFinal = 490f;
 

@@ -86,7 +86,9 @@ public class desplazarCamaraResumen2D : MonoBehaviour {
     public void OnMouseDrag () {
 			pulsaHDrag = Input.mousePosition.x;
 			float mov = (pulsaHDrag - pulsaHInicio) * desplazamiento;
-			mov *= Time.deltaTime;
+			// The frame time of the 30 fps that g sets, not the measured one, so the same drag
+			// moves as far at any frame rate.
+			mov /= 30.0f;
 
 			camara.Translate (Vector3.right * -mov, Space.World);
 			auxV3 = camara.position;

@@ -61,6 +61,7 @@ public class desplazarCamaraRoma : MonoBehaviour {
       civilizacionDuracion = civilizacionFinal - civilizacionInicio;
       incCivilizacion = 600.0f / civilizacionDuracion;
       actualizaNombresEpocas ();
+      actualizaPunteroCivilizaciones ();
       actualizaPunteroEpocas ();
       actualizaAño ();
       actualizaPunteroMetales ();
@@ -88,7 +89,7 @@ public class desplazarCamaraRoma : MonoBehaviour {
         texto = g.nombre.Substring (0, 2);
       }
 
-      if (texto != "") {
+      if (texto == "mi") {
         if (texto == "mi") {  // mensajes informativos
           texto = g.nombre.Substring (2, 2);
           // Two digits after "mi" select the message, e.g. "mi07" gives 7; non-digits make
@@ -117,9 +118,10 @@ public class desplazarCamaraRoma : MonoBehaviour {
       bocadilloayuda.SetActive (false);
 			pulsaHDrag = Input.mousePosition.x;
 			// Uses the pointer delta since the last drag frame; Shift or a second touch multiplies
-			// it by ten.
+			// it by ten. Scaled by the frame time of the 30 fps that g sets, not the measured one,
+			// so it moves as far at any frame rate.
 			float mov = (pulsaHDrag - pulsaHInicio) * desplazamiento;
-			mov *= Time.deltaTime;
+			mov /= 30.0f;
 			camara.Translate (Vector3.right * -mov, Space.World);
 			auxV3 = camara.position;
       // Keeps camera x in 520.1..600, the range covered by the caption branches below.
@@ -163,7 +165,7 @@ public class desplazarCamaraRoma : MonoBehaviour {
         incEpoca = 600f/epocaDuracion;
         GameObject.Find ("tepocas1").GetComponent<Text> ().text = "Erroma, K.a. 753-K.o. 476" ;
         GameObject.Find ("tepocas2").GetComponent<Text> ().text = "Errepublika, K.a. 509-27 " ;
-      } else if (camara.position.x >= 597.5f && camara.position.x < 600.0f) {
+      } else if (camara.position.x >= 597.5f && camara.position.x <= 600.0f) {
         epocaInicio = 597.5f;
         // The last era range ends at 647.6 although camera x tops out at 600, so the era marker
         // reaches only about 30 at the clamp.

@@ -44,6 +44,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 		// 1.06 units (600/567).
 		incCivilizacion=600/civilizacionDuracion;
 		actualizaNombresEpocas();
+		actualizaPunteroCivilizaciones();
 		actualizaPunteroEpocas();
 		actualizaAño();
 		actualizaPunteroMetales();
@@ -76,7 +77,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 			subcadena=g.nombre.Substring(0,2);
 		}//fin de if raycast
 			//---------fin del control con historial y cursor, si se para en un clickable
-			if (subcadena != "") {
+			if (subcadena == "mi") {
 					// Clickable items are named "mi" plus two digits, e.g. "mi07" gives dispara 7;
 					// int.Parse throws if those two characters are not digits.
 					if (subcadena == "mi") {
@@ -88,7 +89,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 				}else if (cursorActivo) {//fin de if hist
 					Cursor.SetCursor (null, Vector2.zero, cursorMode);
 					cursorActivo = false;
-				} //fin de subcadena==""
+				} //fin de subcadena!="mi"
 		//---------fin del control con el cursor
 	}//fin de update
 
@@ -105,10 +106,11 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 		bocadillo.SetActive(false);
 		bocadilloayuda.SetActive(false);
 		pulsaHDrag=Input.mousePosition.x;//en celular o pc/portatil
-		// Screen-pixel drag times speed factor times frame time; e.g. 50 px at factor 1 and 1/30 s
-		// moves about 1.67 units.
+		// Screen-pixel drag times speed factor times the frame time of the 30 fps that g sets, not
+		// the measured one, so it moves as far at any frame rate; e.g. 50 px at factor 1 moves
+		// about 1.67 units.
 		float otroDesplaza=(pulsaHDrag-pulsaHInicio)*desplazamiento;
-		otroDesplaza*=Time.deltaTime;
+		otroDesplaza/=30f;
 		// Negative so dragging right moves the camera left, back in time.
 		camara.Translate(Vector3.right*-otroDesplaza,Space.World);
 		auxV3=camara.position;
@@ -126,8 +128,8 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 		pulsaHInicio=pulsaHDrag;//para la siguiente vez
 	}//fin onmousedrag
 	public void actualizaNombresEpocas(){
-			// Ranges are half-open and contiguous, so exactly one branch applies below 567; at
-			// exactly 567 none matches and the titles and era range stay from the previous call.
+			// Ranges are half-open and contiguous, and the last one is closed at 567, the clamp
+			// maximum, so exactly one branch applies.
 			if(camara.position.x<220){//Epoca 1 y 2 a la vez
 			// epocaDuracion and incEpoca are not set in this branch or the last one;
 			// actualizaPunteroEpocas recomputes its own scale from epocaInicio and epocaFinal.
@@ -208,7 +210,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 			GameObject.Find("tepocas1").GetComponent<Text>().text="Babiloniar Inperioa, K.a. 1900-539";
 			GameObject.Find("tepocas2").GetComponent<Text>().text="Neobabiloniar Inperioa, K.a. 626-539";
 		}//fin cámara de 537,4 a 545,15
-		if(camara.position.x>=545.15f && camara.position.x<567){//Epoca 13
+		if(camara.position.x>=545.15f && camara.position.x<=567){//Epoca 13
 			epocaInicio=545.15f;	
 			epocaFinal=567;
 			GameObject.Find("tepocas1").GetComponent<Text>().text="Persiar Inperioa, K.a. 550-331";

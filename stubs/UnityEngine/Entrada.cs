@@ -31,10 +31,6 @@ namespace UnityEngine {
 		}
 	}//fin de Cursor
 
-	public static class Time {
-		public static float deltaTime;
-	}
-
 	public static class Application {
 		public static int targetFrameRate;
 	}
