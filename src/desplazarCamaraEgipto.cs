@@ -100,13 +100,10 @@ public class desplazarCamaraEgipto : MonoBehaviour
         {
             // Marked objects are named "mi" followed by two digits, e.g. "mi05" gives dispara 5.
             // The digits must parse as an int, or int.Parse throws.
-            if (nombreDevuelto == "mi")
-            {
-                nombreDevuelto = g.nombre.Substring(2, 2);
-                dispara = int.Parse(nombreDevuelto);
-                Cursor.SetCursor(cursorMano, hotSpot, cursorMode);
-                cursorActivo = true;
-            }
+            nombreDevuelto = g.nombre.Substring(2, 2);
+            dispara = int.Parse(nombreDevuelto);
+            Cursor.SetCursor(cursorMano, hotSpot, cursorMode);
+            cursorActivo = true;
         }
         else
         {

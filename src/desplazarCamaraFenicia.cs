@@ -85,13 +85,10 @@ public class desplazarCamaraFenicia : MonoBehaviour
         }
         if (nombreDevuelto == "mi")
         {
-            if (nombreDevuelto == "mi")
-            {
-                nombreDevuelto = g.nombre.Substring(2, 2);
-                dispara = int.Parse(nombreDevuelto);
-                Cursor.SetCursor(cursorMano, hotSpot, cursorMode);
-                cursorActivo = true;
-            }
+            nombreDevuelto = g.nombre.Substring(2, 2);
+            dispara = int.Parse(nombreDevuelto);
+            Cursor.SetCursor(cursorMano, hotSpot, cursorMode);
+            cursorActivo = true;
         }
         else
         {

@@ -91,13 +91,11 @@ public class desplazarCamaraGrecia : MonoBehaviour
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
 		if (quehojitaEs == "mi") 
-		{ if (quehojitaEs == "mi") 
-			{ quehojitaEs=g. nombre.Substring (2, 2);
-		      dispara = int.Parse (quehojitaEs);
+		{ quehojitaEs=g. nombre.Substring (2, 2);
+		  dispara = int.Parse (quehojitaEs);
 
-			  Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
-			  cursorActivo = true;
-			} 
+		  Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
+		  cursorActivo = true;
 		}
 		else
 		{ if (cursorActivo) {

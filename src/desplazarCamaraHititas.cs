@@ -89,13 +89,11 @@ public class desplazarCamaraHititas : MonoBehaviour
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
 		if (quehojitaEs == "mi") 
-		{ if (quehojitaEs == "mi") 
-			{ quehojitaEs=g. nombre.Substring (2, 2);
-				dispara = int.Parse (quehojitaEs);
-				
-				Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
-				cursorActivo = true;
-			} 
+		{ quehojitaEs=g. nombre.Substring (2, 2);
+			dispara = int.Parse (quehojitaEs);
+			
+			Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
+			cursorActivo = true;
 		}
 		else
 		{ if (cursorActivo) {

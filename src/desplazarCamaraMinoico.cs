@@ -92,14 +92,12 @@ public class desplazarCamaraMinoico : MonoBehaviour {
           texto = g.nombre.Substring (0, 2);
         }
         if (texto == "mi") {
-          if (texto == "mi") {
-            // Colliders named "mi" plus two digits carry the message number, e.g. "mi03" gives
-            // dispara 3; int.Parse throws if those two characters are not digits.
-            texto = g.nombre.Substring (2, 2);
-            dispara = int.Parse(texto);
-            Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
-            cursorActivo = true;
-          }
+          // Colliders named "mi" plus two digits carry the message number, e.g. "mi03" gives
+          // dispara 3; int.Parse throws if those two characters are not digits.
+          texto = g.nombre.Substring (2, 2);
+          dispara = int.Parse(texto);
+          Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
+          cursorActivo = true;
         } else {
           // The cursor is reset only once after leaving a marked object, not every frame.
           if (cursorActivo) {

@@ -89,15 +89,13 @@ public class desplazarCamaraRoma : MonoBehaviour {
         texto = g.nombre.Substring (0, 2);
       }
 
-      if (texto == "mi") {
-        if (texto == "mi") {  // mensajes informativos
-          texto = g.nombre.Substring (2, 2);
-          // Two digits after "mi" select the message, e.g. "mi07" gives 7; non-digits make
-          // int.Parse throw.
-          dispara = int.Parse(texto);
-          Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
-          cursorActivo = true;
-        }
+      if (texto == "mi") {  // mensajes informativos
+        texto = g.nombre.Substring (2, 2);
+        // Two digits after "mi" select the message, e.g. "mi07" gives 7; non-digits make
+        // int.Parse throw.
+        dispara = int.Parse(texto);
+        Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
+        cursorActivo = true;
       } else {
         if (cursorActivo) {
           Cursor.SetCursor (null, Vector2.zero, cursorMode);

@@ -80,12 +80,10 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 			if (subcadena == "mi") {
 					// Clickable items are named "mi" plus two digits, e.g. "mi07" gives dispara 7;
 					// int.Parse throws if those two characters are not digits.
-					if (subcadena == "mi") {
-						subcadena=g.nombre.Substring(2,2);
-						dispara=int.Parse(subcadena);
-							Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
-							cursorActivo = true;
-					}//fin de if hist
+					subcadena=g.nombre.Substring(2,2);
+					dispara=int.Parse(subcadena);
+						Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
+						cursorActivo = true;
 				}else if (cursorActivo) {//fin de if hist
 					Cursor.SetCursor (null, Vector2.zero, cursorMode);
 					cursorActivo = false;
