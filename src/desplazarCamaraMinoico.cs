@@ -187,10 +187,10 @@ public class desplazarCamaraMinoico : MonoBehaviour {
       float incremento;
       Vector3 auxV3z = GameObject.Find ("puntero1").transform.localPosition;
       // Maps 340..490 onto 0..600, e.g. x 415 gives (415-340)*4 = 300.
-      if (camara.transform.position.x >= 340f && camara.transform.position.x <= civilizacionFinal) {
-          incremento = 600f/(civilizacionFinal-340f);
+      if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal) {
+          incremento = 600f/(civilizacionFinal-civilizacionInicio);
           auxV3z.x = (camara.position.x - civilizacionInicio) * incremento;
-      } if (camara.transform.position.x < 340f) {
+      } if (camara.transform.position.x < civilizacionInicio) {
         auxV3z.x = 0f;
       } if (camara.transform.position.x > civilizacionFinal) {
         auxV3z.x = 600f;

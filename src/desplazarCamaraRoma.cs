@@ -180,11 +180,11 @@ public class desplazarCamaraRoma : MonoBehaviour {
     public void actualizaPunteroCivilizaciones(){
       float incremento;
       Vector3 auxV3z = GameObject.Find ("puntero1").transform.localPosition;
-      if (camara.transform.position.x >= 525f && camara.transform.position.x <= civilizacionFinal) {
+      if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal) {
           // Maps 525..647.6 onto 0..600, about 4.89 marker units per camera unit.
-          incremento = 600f/(civilizacionFinal-525f);
-          auxV3z.x = (camara.position.x - 525f) * incremento;
-      } if (camara.transform.position.x < 525f) {
+          incremento = 600f/(civilizacionFinal-civilizacionInicio);
+          auxV3z.x = (camara.position.x - civilizacionInicio) * incremento;
+      } if (camara.transform.position.x < civilizacionInicio) {
         auxV3z.x = 0f;
       } if (camara.transform.position.x > civilizacionFinal) {
         auxV3z.x = 600f;
