@@ -214,13 +214,13 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		// Maps the whole civilization span onto 0..600. For example, X = 512.75 gives (512.75 -
 		// 440.1) * 600 / 145.3, about 300.
 		Vector3 auxVect3 = GameObject.Find ("puntero1").transform.localPosition;
-		if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal)	
+		if (camara.position.x >= civilizacionInicio && camara.position.x <= civilizacionFinal)	
 		{ incremento = 600.0f / (civilizacionFinal - civilizacionInicio);	
 		  auxVect3.x = (camara.position.x - civilizacionInicio) * incremento; 
 		}
 		// After the clamp in OnMouseDrag these two branches cannot be reached from a drag.
-		if (camara.transform.position.x < civilizacionInicio) { auxVect3.x = 0.0f; }
-		if (camara.transform.position.x > civilizacionFinal)  { auxVect3.x = 600.0f; }
+		if (camara.position.x < civilizacionInicio) { auxVect3.x = 0.0f; }
+		if (camara.position.x > civilizacionFinal)  { auxVect3.x = 600.0f; }
 		
 		GameObject.Find ("puntero1").transform.localPosition = auxVect3;
 	}
@@ -234,7 +234,7 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		// Same 0..600 mapping over the current era only. It falls back to 0 when the era bounds
 		// are still unset.
 		Vector3 auxVect3 = GameObject.Find ("puntero2").transform.localPosition;
-		if (camara.transform.position.x >= epocaInicio && camara.transform.position.x <= epocaFinal)	
+		if (camara.position.x >= epocaInicio && camara.position.x <= epocaFinal)	
 		{ incremento = 600.0f / (epocaFinal - epocaInicio);	
 		  auxVect3.x = (camara.position.x - epocaInicio) * incremento; 
 		}

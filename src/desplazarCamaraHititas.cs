@@ -173,12 +173,12 @@ public class desplazarCamaraHititas : MonoBehaviour
 		float incremento;
 		
 		Vector3 auxVect3 = GameObject.Find ("puntero1").transform.localPosition;
-		if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal)	
+		if (camara.position.x >= civilizacionInicio && camara.position.x <= civilizacionFinal)	
 		{ incremento = 600.0f / (civilizacionFinal - civilizacionInicio);	
 			auxVect3.x = (camara.position.x - civilizacionInicio) * incremento; 
 		}
-		if (camara.transform.position.x < civilizacionInicio) { auxVect3.x = 0.0f; }
-		if (camara.transform.position.x > civilizacionFinal)  { auxVect3.x = 600.0f; }
+		if (camara.position.x < civilizacionInicio) { auxVect3.x = 0.0f; }
+		if (camara.position.x > civilizacionFinal)  { auxVect3.x = 600.0f; }
 		
 		GameObject.Find ("puntero1").transform.localPosition = auxVect3;
 	}
@@ -192,7 +192,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 		// Era bounds start at zero and are set by actualizaNombresEpocas. Start calls that first,
 		// so this check has valid bounds.
 		Vector3 auxVect3 = GameObject.Find ("puntero2").transform.localPosition;
-		if (camara.transform.position.x >= epocaInicio && camara.transform.position.x <= epocaFinal)	
+		if (camara.position.x >= epocaInicio && camara.position.x <= epocaFinal)	
 		{ incremento = 600.0f / (epocaFinal - epocaInicio);	
 			auxVect3.x = (camara.position.x - epocaInicio) * incremento; 
 		}

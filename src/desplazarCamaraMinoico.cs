@@ -187,12 +187,12 @@ public class desplazarCamaraMinoico : MonoBehaviour {
       float incremento;
       Vector3 auxV3z = GameObject.Find ("puntero1").transform.localPosition;
       // Maps 340..490 onto 0..600, e.g. x 415 gives (415-340)*4 = 300.
-      if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal) {
+      if (camara.position.x >= civilizacionInicio && camara.position.x <= civilizacionFinal) {
           incremento = 600f/(civilizacionFinal-civilizacionInicio);
           auxV3z.x = (camara.position.x - civilizacionInicio) * incremento;
-      } if (camara.transform.position.x < civilizacionInicio) {
+      } if (camara.position.x < civilizacionInicio) {
         auxV3z.x = 0f;
-      } if (camara.transform.position.x > civilizacionFinal) {
+      } if (camara.position.x > civilizacionFinal) {
         auxV3z.x = 600f;
       }
       GameObject.Find ("puntero1").transform.localPosition = auxV3z;
@@ -204,7 +204,7 @@ public class desplazarCamaraMinoico : MonoBehaviour {
       Vector3 auxV3z = GameObject.Find ("puntero2").transform.localPosition;
       // Maps camera x within the current era onto 0..600; e.g. era 400.1..430.1 at x 415.1 gives
       // 300.
-      if (camara.transform.position.x >= epocaInicio && camara.transform.position.x <= epocaFinal){
+      if (camara.position.x >= epocaInicio && camara.position.x <= epocaFinal){
         incremento = 600f/(epocaFinal-epocaInicio);
         auxV3z.x = (camara.position.x - epocaInicio)*incremento;
       } else {

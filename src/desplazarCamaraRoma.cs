@@ -180,13 +180,13 @@ public class desplazarCamaraRoma : MonoBehaviour {
     public void actualizaPunteroCivilizaciones(){
       float incremento;
       Vector3 auxV3z = GameObject.Find ("puntero1").transform.localPosition;
-      if (camara.transform.position.x >= civilizacionInicio && camara.transform.position.x <= civilizacionFinal) {
+      if (camara.position.x >= civilizacionInicio && camara.position.x <= civilizacionFinal) {
           // Maps 525..647.6 onto 0..600, about 4.89 marker units per camera unit.
           incremento = 600f/(civilizacionFinal-civilizacionInicio);
           auxV3z.x = (camara.position.x - civilizacionInicio) * incremento;
-      } if (camara.transform.position.x < civilizacionInicio) {
+      } if (camara.position.x < civilizacionInicio) {
         auxV3z.x = 0f;
-      } if (camara.transform.position.x > civilizacionFinal) {
+      } if (camara.position.x > civilizacionFinal) {
         auxV3z.x = 600f;
       }
       GameObject.Find ("puntero1").transform.localPosition = auxV3z;
@@ -198,7 +198,7 @@ public class desplazarCamaraRoma : MonoBehaviour {
       Vector3 auxV3z = GameObject.Find ("puntero2").transform.localPosition;
       // A position inside the current era range is scaled onto 0..600, otherwise the marker goes
       // to 0.
-      if (camara.transform.position.x >= epocaInicio && camara.transform.position.x <= epocaFinal){
+      if (camara.position.x >= epocaInicio && camara.position.x <= epocaFinal){
         incremento = 600f/(epocaFinal-epocaInicio);
         auxV3z.x = (camara.position.x - epocaInicio)*incremento;
       } else {

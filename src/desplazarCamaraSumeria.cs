@@ -220,15 +220,15 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 		float inc;
 		// Looked up by name on every call; the object must exist or this throws.
 		Vector3 aux=GameObject.Find("puntero1").transform.localPosition;
-		if(camara.transform.position.x>=civilizacionInicio && camara.transform.position.x<=civilizacionFinal){
+		if(camara.position.x>=civilizacionInicio && camara.position.x<=civilizacionFinal){
 			// Maps the camera range onto 0..600 on the pointer; e.g. x=283.5 gives 300.
 			inc=600/(civilizacionFinal-civilizacionInicio);
 			aux.x=(camara.position.x-civilizacionInicio)*inc;
 		}//fin de if
-		if(camara.transform.position.x<civilizacionInicio){
+		if(camara.position.x<civilizacionInicio){
 			aux.x=0;
 		}//fin if <0
-		if(camara.transform.position.x>civilizacionFinal){
+		if(camara.position.x>civilizacionFinal){
 			aux.x=600;
 		}//fin de if >final
 		GameObject.Find("puntero1").transform.localPosition=aux;
@@ -238,7 +238,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 		float inc;
 		Vector3 aux=GameObject.Find("puntero2").transform.localPosition;
 		// Same 0..600 mapping within the current era; e.g. x=265 in era 220..310 gives 300.
-		if(camara.transform.position.x>=epocaInicio && camara.transform.position.x<=epocaFinal){
+		if(camara.position.x>=epocaInicio && camara.position.x<=epocaFinal){
 			inc=600/(epocaFinal-epocaInicio);
 			aux.x=(camara.position.x-epocaInicio)*inc;
 		}else{
