@@ -68,7 +68,7 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		string quehojitaEs="";
 		// The hover state is reset every frame, so dispara is nonzero only while the ray is over a
 		// marker.
-		g. nombre ="";
+		g.nombre ="";
 
 		dispara=0;
 
@@ -86,12 +86,12 @@ public class desplazarCamaraGrecia : MonoBehaviour
 		RaycastHit hit;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Physics.Raycast ( ray, out hit)) 
-		{	g. nombre = hit.collider.name;
+		{	g.nombre = hit.collider.name;
 			// Collider names of fewer than 2 characters throw here.
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
 		if (quehojitaEs == "mi") 
-		{ quehojitaEs=g. nombre.Substring (2, 2);
+		{ quehojitaEs=g.nombre.Substring (2, 2);
 		  dispara = int.Parse (quehojitaEs);
 
 		  Cursor.SetCursor (cursorMano, hotSpot, cursorMode);

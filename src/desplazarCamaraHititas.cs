@@ -67,7 +67,7 @@ public class desplazarCamaraHititas : MonoBehaviour
 	void Update () {
 		
 		string quehojitaEs="";
-		g. nombre ="";
+		g.nombre ="";
 		
 		dispara=0;
 		
@@ -85,11 +85,11 @@ public class desplazarCamaraHititas : MonoBehaviour
 		RaycastHit hit;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Physics.Raycast ( ray, out hit)) 
-		{	g. nombre = hit.collider.name;
+		{	g.nombre = hit.collider.name;
 			quehojitaEs = g.nombre.Substring (0, 2);
 		}
 		if (quehojitaEs == "mi") 
-		{ quehojitaEs=g. nombre.Substring (2, 2);
+		{ quehojitaEs=g.nombre.Substring (2, 2);
 			dispara = int.Parse (quehojitaEs);
 			
 			Cursor.SetCursor (cursorMano, hotSpot, cursorMode);
