@@ -107,9 +107,8 @@ public class desplazarCamaraResumen2D : MonoBehaviour {
 
 			actualizaAño ();
       mianio = 6000.0f;
-      float cx = auxV3.x;
       // esca scales the camera x to years: x 40 gives 6000 - 40*10*15 = 0.
-      mianio -= cx * 10f * esca;
+      mianio -= auxV3.x * 10f * esca;
       // Panel x = 4004 - (6000 - year*0.666); at year 6000, 6000*0.666 = 3996, so the panel x is
       // 4004 - 4 = 4000.
       float cOeste =  6000f-mianio*0.666f;
@@ -163,8 +162,7 @@ public class desplazarCamaraResumen2D : MonoBehaviour {
     //-------------------------------------------
     public void actualizaAño () {
       anio = 6000f;
-      float dif = auxV3.x;
-      anio -= dif*10f*esca;
+      anio -= auxV3.x*10f*esca;
       ano = (int)anio;
       // Rounds the year down to a multiple of ten, e.g. 5437 to 5430.
       ano = ano / 10 * 10;
