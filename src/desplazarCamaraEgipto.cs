@@ -180,7 +180,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
             epocaInicio = 0f;
             epocaFinal = 0f;
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Egiptoko Zibilizazioa, K.a. 4000-30";
-            GameObject.Find("tepocas2").GetComponent<Text>().text = "Lehendabiziko kokalekuak, K.a. 6000-4000"; ;
+            GameObject.Find("tepocas2").GetComponent<Text>().text = "Lehendabiziko kokalekuak, K.a. 6000-4000";
         }
         if (camara.position.x >= 200.1f && camara.position.x < 270.1f)
         {
@@ -235,7 +235,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
             incEpoca = 600 / epocaDuracion;
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Egiptoko Zibilizazioa, K.a. 4000-30";
             GameObject.Find("tepocas2").GetComponent<Text>().text = "Inperio Ertaina, K.a. 2040-1750";
-        };
+        }
         if (camara.position.x >= 425.1f && camara.position.x < 445.1f)
         {
             epocaInicio = 425.1f;
@@ -243,7 +243,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
             epocaDuracion = epocaFinal - epocaInicio;
             incEpoca = 600 / epocaDuracion;
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Egiptoko Zibilizazioa, K.a. 4000-30";
-            GameObject.Find("tepocas2").GetComponent<Text>().text = "Tarteko Bigarren Aroa, K.a. 1750-1550"; ;
+            GameObject.Find("tepocas2").GetComponent<Text>().text = "Tarteko Bigarren Aroa, K.a. 1750-1550";
         }
         if (camara.position.x >= 445.1f && camara.position.x < 493.1f)
         {
@@ -381,7 +381,7 @@ public class desplazarCamaraEgipto : MonoBehaviour
                 mensaje = "Rosetta harria antzinako Egiptoko harri bat da non dekretu baten inskripzioa hiru idazkera ezberdinetan agertzen den: hieroglifikoan, demotikoan eta antzinako grekoan. \n\nHorri esker, 1822an Jean-François Champollionek egiptoar testu hieroglifikoak deszifratzea lortu zuen.";
                 break;
             case 11:
-                mensaje = "Kleopatra ospetsua izan zen kultura handiko emakumea eta oso erakargarria izateagatik. \n\nEgiptoko erregina izatea lortu zuen bere 12 urteko anaia Ptolomeo XIII.arekin ezkonduz (geroago Ptolomeo hil egin zen). Julio Zesar limurtu zuen (baina gero hil egin zen), bere 10 urteko beste anaia Ptolomeo XIV.arekin ezkondu zen (geroago, senarra hiltzeko agindua eman zuen) eta, azkenean, Marko Antonio erromatar kontsularekin ezkondu zen.\n\nMarko Antonioren heriotzaren ostean, Kleopatrak bere buruaz beste egin zuen eta Egipto Erromako probintzia bihurtu zen."; ;
+                mensaje = "Kleopatra ospetsua izan zen kultura handiko emakumea eta oso erakargarria izateagatik. \n\nEgiptoko erregina izatea lortu zuen bere 12 urteko anaia Ptolomeo XIII.arekin ezkonduz (geroago Ptolomeo hil egin zen). Julio Zesar limurtu zuen (baina gero hil egin zen), bere 10 urteko beste anaia Ptolomeo XIV.arekin ezkondu zen (geroago, senarra hiltzeko agindua eman zuen) eta, azkenean, Marko Antonio erromatar kontsularekin ezkondu zen.\n\nMarko Antonioren heriotzaren ostean, Kleopatrak bere buruaz beste egin zuen eta Egipto Erromako probintzia bihurtu zen.";
                 break;
         }
         // If dispara has no case, the balloon opens with an empty text.

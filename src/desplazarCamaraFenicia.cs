@@ -147,7 +147,7 @@ public class desplazarCamaraFenicia : MonoBehaviour
             epocaDuracion = epocaFinal - epocaInicio;
             // Float division by zero gives Infinity rather than an exception; incEpoca is not read
             // elsewhere.
-            incEpoca = 600f / epocaDuracion; ;
+            incEpoca = 600f / epocaDuracion;
             GameObject.Find("tepocas1").GetComponent<Text>().text = "Feniziarrak";
             GameObject.Find("tepocas2").GetComponent<Text>().text = "Lehenengo kokalekuak, K.a. 5000-1200";
         }

@@ -156,7 +156,7 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 			GameObject.Find("tepocas2").GetComponent<Text>().text="Aro Protodinastikoa, K.a. 2900-2334";
 		}//fin cámara de 310 a 366
 
-		if(camara.position.x>=366.6f && camara.position.x<384.600f){//Epoca 6
+		if(camara.position.x>=366.6f && camara.position.x<384.6f){//Epoca 6
 			epocaInicio=366.6f;	
 			epocaFinal=384.6f;
 			epocaDuracion=epocaFinal-epocaInicio;
@@ -191,9 +191,9 @@ public class desplazarCamaraSumeria : MonoBehaviour {
 			GameObject.Find("tepocas2").GetComponent<Text>().text="Mesobabiloniar Inperioa, K.a. 1595-1100";	
 		}//fin cámara de 441,3 a 490,2
 		
-		if(camara.position.x>=490.2f && camara.position.x<537.400f){//Epoca 8 y 11 a la vez
+		if(camara.position.x>=490.2f && camara.position.x<537.4f){//Epoca 8 y 11 a la vez
 			epocaInicio=490.2f;	
-			epocaFinal=537.400f;
+			epocaFinal=537.4f;
 			epocaDuracion=epocaFinal-epocaInicio;
 			incEpoca=600/epocaDuracion;	
 			GameObject.Find("tepocas1").GetComponent<Text>().text="Babiloniar Inperioa, K.a. 1900-539";
